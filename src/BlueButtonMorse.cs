@@ -1,0 +1,87 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+public class BlueButtonMorse : MonoBehaviour
+{
+    public GameObject button;
+    public RedButtonMorse redButtonMorseScript;  // Referência para o script RedButtonMorse
+    public GameObject identificadorMorse;  // Referência ao GameObject do botão que controla a imagem
+    public ResultadoDosModulos resultadoDosModulosScript;
+
+    public UnityEvent onPress;
+    public UnityEvent onRelease;
+
+    GameObject presser;
+    AudioSource sound;
+
+    bool isPressed;
+    bool isButtonActive = false;  // Novo controle de estado
+
+    void Start()
+    {
+        sound = GetComponent<AudioSource>();
+        isPressed = false;
+    }
+
+    public void SetButtonActive(bool isActive)
+    {
+        isButtonActive = isActive;
+    }
+
+    private void OnTriggerEnter(Collider other)
+    {
+        if (isButtonActive && !isPressed)  // Verifica se o botão está ativo
+        {
+            button.transform.localPosition += new Vector3(0, -0.012f, 0);
+            presser = other.gameObject;
+            onPress.Invoke();
+            sound.Play();
+            isPressed = true;
+
+            if (redButtonMorseScript != null)
+            {
+                string respostaUsuario = redButtonMorseScript.GetRespostaUsuario();
+                string codigoMorse = modulo1.GetResposta();
+
+                if (respostaUsuario == codigoMorse)
+                {
+                    TrocarImagem("acertou");
+                    resultadoDosModulosScript.Sucessos += 1;
+                }
+                else
+                {
+                    TrocarImagem("errou");
+                    resultadoDosModulosScript.Falhas += 1;
+                }
+
+                redButtonMorseScript.StopMorseSignal();
+                redButtonMorseScript.SetButtonActive(false);
+            }
+        }
+    }
+
+    private void OnTriggerExit(Collider other)
+    {
+        if (other.gameObject == presser)
+        {
+            button.transform.localPosition += new Vector3(0, 0.012f, 0);
+            onRelease.Invoke();
+            isPressed = false;
+        }
+    }
+
+    private void TrocarImagem(string nomeImagem)
+    {
+        string caminhoImagem = "Images/" + nomeImagem;
+        Sprite novaImagem = Resources.Load<Sprite>(caminhoImagem);
+        if (novaImagem != null)
+        {
+            identificadorMorse.GetComponent<Image>().sprite = novaImagem;
+        }
+        else
+        {
+            Debug.LogError("Imagem não encontrada: " + caminhoImagem);
+        }
+    }
+}

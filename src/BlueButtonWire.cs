@@ -1,0 +1,55 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+public class BlueButtonWire : MonoBehaviour
+{
+    public GameObject button;
+    public RedButtonWire redButtonWireScript;  // Referência para o script RedButtonWire
+    public GameObject identificadorWire;  // Referência ao GameObject do botão que controla a imagem
+    public ResultadoDosModulos resultadoDosModulosScript;
+
+    public UnityEvent onPress;
+    public UnityEvent onRelease;
+
+    GameObject presser;
+    AudioSource sound;
+
+    bool isPressed;
+    bool isButtonActive = false;  // Novo controle de estado
+
+    void Start()
+    {
+        sound = GetComponent<AudioSource>();
+        isPressed = false;
+    }
+
+    public void SetButtonActive(bool isActive)
+    {
+        isButtonActive = isActive;
+    }
+
+    private void OnTriggerExit(Collider other)
+    {
+        if (other.gameObject == presser)
+        {
+            button.transform.localPosition += new Vector3(0, 0.012f, 0);
+            onRelease.Invoke();
+            isPressed = false;
+        }
+    }
+
+    private void TrocarImagem(string nomeImagem)
+    {
+        string caminhoImagem = "Images/" + nomeImagem;
+        Sprite novaImagem = Resources.Load<Sprite>(caminhoImagem);
+        if (novaImagem != null)
+        {
+            identificadorWire.GetComponent<Image>().sprite = novaImagem;
+        }
+        else
+        {
+            Debug.LogError("Imagem não encontrada: " + caminhoImagem);
+        }
+    }
+}
