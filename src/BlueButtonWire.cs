@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -27,6 +28,38 @@ public class BlueButtonWire : MonoBehaviour
     public void SetButtonActive(bool isActive)
     {
         isButtonActive = isActive;
+    }
+
+    private void OnTriggerEnter(Collider other)
+    {
+        if (isButtonActive && !isPressed)  // Verifica se o botão está ativo
+        {
+            button.transform.localPosition += new Vector3(0, -0.012f, 0);
+            presser = other.gameObject;
+            onPress.Invoke();
+            sound.Play();
+            isPressed = true;
+
+            if (redButtonWireScript != null)
+            {
+                List<string> respostaUsuario = redButtonWireScript.GetRespostaUsuario();
+                List<string> fios = modulo4.GetResposta();
+
+                // A ordem dos cortes e os fios repetidos no manual não contam
+                if (new HashSet<string>(respostaUsuario).SetEquals(fios))
+                {
+                    TrocarImagem("acertou");
+                    resultadoDosModulosScript.Sucessos += 1;
+                }
+                else
+                {
+                    TrocarImagem("errou");
+                    resultadoDosModulosScript.Falhas += 1;
+                }
+
+                redButtonWireScript.SetButtonActive(false);
+            }
+        }
     }
 
     private void OnTriggerExit(Collider other)

@@ -22,6 +22,9 @@ public class CountdownTimer : MonoBehaviour
 
     public RedButtonHaiku redButtonHaiku;
     public BlueButtonHaiku blueButtonHaiku;
+
+    public RedButtonWire redButtonWire;
+    public BlueButtonWire blueButtonWire;
     void Start()
     {
         timeRemaining = totalTime;
@@ -38,6 +41,8 @@ public class CountdownTimer : MonoBehaviour
         blueButtonPintura.SetButtonActive(false);
         redButtonHaiku.SetButtonActive(false);
         blueButtonHaiku.SetButtonActive(false);
+        redButtonWire.SetButtonActive(false);
+        blueButtonWire.SetButtonActive(false);
     }
 
     void Update()
@@ -68,6 +73,8 @@ public class CountdownTimer : MonoBehaviour
         blueButtonPintura.SetButtonActive(true);
         redButtonHaiku.SetButtonActive(true);
         blueButtonHaiku.SetButtonActive(true);
+        redButtonWire.SetButtonActive(true);
+        blueButtonWire.SetButtonActive(true);
     }
 
     void DisplayTime(float timeToDisplay)
