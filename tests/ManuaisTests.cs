@@ -25,15 +25,19 @@ public class ManuaisTests : Rodada
         }
     }
 
+    // Toda palavra sorteável está nas listas de todo manual: sem -1, e as cinco respostas aparecem
     [Fact]
     public void Modulo6DaUmaDasCincoRespostasEmTodoManual()
     {
         HashSet<int> respostas = new HashSet<int>();
-        for (int i = 0; i < 300; i++)
+        TextWriter saida = Console.Out;
+        Console.SetOut(TextWriter.Null);
+        for (int i = 0; i < 20000; i++)
         {
             modulo6.iniciar();
             respostas.Add(modulo6.GetResposta());
         }
+        Console.SetOut(saida);
 
         Assert.Equal(new[] { 1, 2, 3, 4, 5 }, respostas.OrderBy(r => r));
     }
