@@ -91,11 +91,11 @@ public class Anfitriao
         }
     }
 
-    // Uma mão encosta no gatilho e sai meio segundo depois
+    // Uma mão encosta no gatilho e sai um quarto de segundo depois
     static void Tocar(GameObject gatilho, GameObject mao)
     {
         gatilho.SendMessage("OnTriggerEnter", mao.GetComponent<Collider>());
-        Rodar(0.5);
+        Rodar(0.25);
         gatilho.SendMessage("OnTriggerExit", mao.GetComponent<Collider>());
     }
 
