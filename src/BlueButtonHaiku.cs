@@ -57,6 +57,7 @@ public class BlueButtonHaiku : MonoBehaviour
                 }
 
                 redButtonHaikuScript.SetButtonActive(false);
+                SetButtonActive(false);  // A resposta só é conferida uma vez
             }
         }
     }

@@ -57,6 +57,7 @@ public class BlueButtonMorse : MonoBehaviour
 
                 redButtonMorseScript.StopMorseSignal();
                 redButtonMorseScript.SetButtonActive(false);
+                SetButtonActive(false);  // A resposta só é conferida uma vez
             }
         }
     }

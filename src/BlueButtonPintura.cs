@@ -57,6 +57,7 @@ public class BlueButtonPintura : MonoBehaviour
                 }
 
                 redButtonPinturaScript.SetButtonActive(false);
+                SetButtonActive(false);  // A resposta só é conferida uma vez
             }
         }
     }

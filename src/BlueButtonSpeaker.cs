@@ -56,6 +56,7 @@ public class BlueButtonSpeaker : MonoBehaviour
                 }
 
                 redButtonSpeakerScript.SetButtonActive(false);
+                SetButtonActive(false);  // A resposta só é conferida uma vez
             }
         }
     }

@@ -58,6 +58,7 @@ public class BlueButtonWire : MonoBehaviour
                 }
 
                 redButtonWireScript.SetButtonActive(false);
+                SetButtonActive(false);  // A resposta só é conferida uma vez
             }
         }
     }

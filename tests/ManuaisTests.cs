@@ -25,7 +25,8 @@ public class ManuaisTests : Rodada
         }
     }
 
-    // Toda palavra sorteável está nas listas de todo manual: sem -1, e as cinco respostas aparecem
+    // Toda palavra sorteável está nas listas de todo manual: sem -1, e as cinco respostas aparecem.
+    // A sequência desenha as cinco letras, em ordem, cada uma nas suas colunas de uma grade de 40: 4 a 8, 11 a 15...
     [Fact]
     public void Modulo6DaUmaDasCincoRespostasEmTodoManual()
     {
@@ -36,6 +37,7 @@ public class ManuaisTests : Rodada
         {
             modulo6.iniciar();
             respostas.Add(modulo6.GetResposta());
+            Assert.Equal(new[] { 0, 1, 2, 3, 4 }, modulo6.GetSequencia().Select(c => (c % 40 - 4) / 7).Distinct());
         }
         Console.SetOut(saida);
 

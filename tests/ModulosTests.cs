@@ -1,6 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -109,6 +112,8 @@ public class ModulosTests : Rodada
         Assert.Equal("acertou", Identificador("fio"));
         Assert.Equal(1, bomba.resultado.Sucessos);
         Assert.False(Afunda("vermelho fio"));
+        Apertar("azul fio");
+        Assert.Equal(1, bomba.resultado.Sucessos);
     }
 
     [Fact]
@@ -118,10 +123,35 @@ public class ModulosTests : Rodada
         Apertar("vermelho speaker");
         Responder("speaker_input.txt", (modulo3.GetResposta() % 5 + 1).ToString());
         Apertar("azul speaker");
+        Apertar("azul speaker");
 
         Assert.Equal("errou", Identificador("speaker"));
         Assert.Equal(0, bomba.resultado.Sucessos);
         Assert.Equal(1, bomba.resultado.Falhas);
+    }
+
+    // O reconhecedor de verdade enche a saída de erro de avisos antes de responder
+    [Fact]
+    public void HaikuRecebeAEmocaoMesmoComAvisosDoReconhecedor()
+    {
+        string reconhecedor = Path.Combine(Path.GetTempPath(), "reconhecedor-com-avisos");
+        File.WriteAllText(reconhecedor, $"#!/bin/sh\nyes aviso | head -c 100000 >&2\nprintf {modulo7.GetResposta()} > \"$2\"\n");
+        File.SetUnixFileMode(reconhecedor, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+        typeof(CallPythonScript).GetField("pythonPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, reconhecedor);
+        TextWriter erros = Console.Error;
+        Console.SetError(TextWriter.Null);
+        FimDoVideo();
+        Apertar("vermelho haiku");
+        Apertar("vermelho haiku");
+        for (int i = 0; i < 500 && !File.Exists("emotion_input.txt"); i++)
+        {
+            Thread.Sleep(10);
+        }
+        Rodar(31);
+        Apertar("azul haiku");
+        Console.SetError(erros);
+
+        Assert.Equal("acertou", Identificador("haiku"));
     }
 
     [Theory]

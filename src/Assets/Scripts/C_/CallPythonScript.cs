@@ -73,8 +73,9 @@ public class CallPythonScript : MonoBehaviour
             {
                 using (Process process = Process.Start(start))
                 {
+                    var errorTask = process.StandardError.ReadToEndAsync(); // Captura mensagens de erro junto com a saída, para nenhuma das duas encher
                     string result = process.StandardOutput.ReadToEnd();
-                    string error = process.StandardError.ReadToEnd(); // Captura mensagens de erro
+                    string error = errorTask.Result;
 
                     process.WaitForExit(); // Espera o script terminar
 

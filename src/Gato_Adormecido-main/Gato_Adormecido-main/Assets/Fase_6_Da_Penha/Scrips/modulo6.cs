@@ -6,6 +6,7 @@ public class modulo6 : MonoBehaviour
 {
 
     static int resposta;
+    static List<int> sequencia;
 
     static int manual1(string opcao)
     {
@@ -449,7 +450,7 @@ public class modulo6 : MonoBehaviour
             'B', new List<int> {80, 120, 160, 200, 240, 280, 320, 81, 201, 321, 82, 202, 322, 83, 203, 323, 124, 164, 244, 284}
         },
         {
-            'C', new List<int> {120, 160, 200, 240, 280, 81, 321, 82, 322, 83, 323, 124, 184}
+            'C', new List<int> {120, 160, 200, 240, 280, 81, 321, 82, 322, 83, 323, 124, 284}
         },
         {
             'D', new List<int> {80, 120, 160, 200, 240, 280, 320, 81, 321, 82, 322, 83, 323, 124, 164, 204, 244, 284}
@@ -589,6 +590,7 @@ public class modulo6 : MonoBehaviour
                 resposta = -1;
             }
         }
+        sequencia = sequenciaCoordenadas;
         switch (modf)
         {
             case 1:
@@ -631,6 +633,11 @@ public class modulo6 : MonoBehaviour
     public static int GetResposta()
     {
         return resposta;
+    }
+
+    public static List<int> GetSequencia()
+    {
+        return sequencia;
     }
     // Start is called before the first frame update
     void Start()
