@@ -69,6 +69,7 @@ public class BlueButtonHaiku : MonoBehaviour
             button.transform.localPosition += new Vector3(0, 0.012f, 0);
             onRelease.Invoke();
             isPressed = false;
+            presser = null;
         }
     }
 

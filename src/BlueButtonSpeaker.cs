@@ -68,6 +68,7 @@ public class BlueButtonSpeaker : MonoBehaviour
             button.transform.localPosition += new Vector3(0, 0.012f, 0);
             onRelease.Invoke();
             isPressed = false;
+            presser = null;
         }
     }
 

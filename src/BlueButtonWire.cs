@@ -70,6 +70,7 @@ public class BlueButtonWire : MonoBehaviour
             button.transform.localPosition += new Vector3(0, 0.012f, 0);
             onRelease.Invoke();
             isPressed = false;
+            presser = null;
         }
     }
 

@@ -114,6 +114,7 @@ public class ModulosTests : Rodada
         Assert.False(Afunda("vermelho fio"));
         Apertar("azul fio");
         Assert.Equal(1, bomba.resultado.Sucessos);
+        Assert.Equal(0f, bomba.partes["azul fio"].localPosition.y);
     }
 
     [Fact]
