@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using UnityEngine;
 using Xunit;
@@ -138,7 +137,7 @@ public class ModulosTests : Rodada
         string reconhecedor = Path.Combine(Path.GetTempPath(), "reconhecedor-com-avisos");
         File.WriteAllText(reconhecedor, $"#!/bin/sh\nyes aviso | head -c 100000 >&2\nprintf {modulo7.GetResposta()} > \"$2\"\n");
         File.SetUnixFileMode(reconhecedor, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
-        typeof(CallPythonScript).GetField("pythonPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, reconhecedor);
+        UsarComoPython(reconhecedor);
         TextWriter erros = Console.Error;
         Console.SetError(TextWriter.Null);
         FimDoVideo();

@@ -21,10 +21,16 @@ public abstract class Rodada
             pasta = Path.GetDirectoryName(pasta);
         }
         Directory.SetCurrentDirectory(Path.Combine(pasta, "src"));
-        typeof(CallPythonScript).GetField("pythonPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "true");
+        UsarComoPython("true");
         Cena.Limpar();
         bomba = Bomba.Montar();
         Rodar();
+    }
+
+    // O programa que o CallPythonScript roda no lugar do python
+    protected static void UsarComoPython(string programa)
+    {
+        typeof(CallPythonScript).GetField("pythonPath", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, programa);
     }
 
     protected static void Rodar(int quadros = 1)
