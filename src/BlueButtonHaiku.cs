@@ -43,9 +43,9 @@ public class BlueButtonHaiku : MonoBehaviour
             {
                 Debug.Log("Chegou aqui!!");
                 string respostaUsuario = redButtonHaikuScript.GetRespostaUsuario();
-                string codigoMorse = modulo7.GetResposta();
+                string respostaCorreta = modulo7.GetResposta();
 
-                if (respostaUsuario == codigoMorse)
+                if (respostaUsuario == respostaCorreta)
                 {
                     TrocarImagem("acertou");
                     resultadoDosModulosScript.Sucessos += 1;

@@ -42,9 +42,9 @@ public class BlueButtonMorse : MonoBehaviour
             if (redButtonMorseScript != null)
             {
                 string respostaUsuario = redButtonMorseScript.GetRespostaUsuario();
-                string codigoMorse = modulo1.GetResposta();
+                string respostaCorreta = modulo1.GetResposta();
 
-                if (respostaUsuario == codigoMorse)
+                if (respostaUsuario == respostaCorreta)
                 {
                     TrocarImagem("acertou");
                     resultadoDosModulosScript.Sucessos += 1;

@@ -43,9 +43,9 @@ public class BlueButtonPintura : MonoBehaviour
             {
                 Debug.Log("Chegou aqui!!");
                 string respostaUsuario = redButtonPinturaScript.GetRespostaUsuario();
-                string codigoMorse = modulo5.GetResposta();
+                string respostaCorreta = modulo5.GetResposta();
 
-                if (respostaUsuario == codigoMorse)
+                if (respostaUsuario == respostaCorreta)
                 {
                     TrocarImagem("acertou");
                     resultadoDosModulosScript.Sucessos += 1;

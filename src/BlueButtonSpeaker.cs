@@ -42,9 +42,9 @@ public class BlueButtonSpeaker : MonoBehaviour
             if (redButtonSpeakerScript != null)
             {
                 string respostaUsuario = redButtonSpeakerScript.GetRespostaUsuario();
-                int frequencia = modulo3.GetResposta();
+                int respostaCorreta = modulo3.GetResposta();
 
-                if (int.Parse(respostaUsuario) == frequencia)
+                if (int.Parse(respostaUsuario) == respostaCorreta)
                 {
                     TrocarImagem("acertou");
                     resultadoDosModulosScript.Sucessos += 1;
