@@ -73,9 +73,9 @@ public class RedButtonHaiku : MonoBehaviour
             try
             {
                 int number = modulo7.GetCodigo();
-                int numberIdentificador = modulo7.GetOpcao();
+                int numberTela = modulo7.GetOpcao();
                 TrocarImagem(number); // Altera a imagem na tela
-                ImagemTela(numberIdentificador); // Altera a imagem do haiku na tela
+                ImagemTela(numberTela); // Altera a imagem do haiku na tela
 
                 if (numberRedPress == 2)
                 {

@@ -73,9 +73,9 @@ public class RedButtonPintura : MonoBehaviour
             try
             {
                 int number = modulo5.GetCodigo();
-                int numberIdentificador = modulo5.GetOpcao();
+                int numberTela = modulo5.GetOpcao();
                 TrocarImagem(number); // Altera a imagem na tela
-                ImagemTela(numberIdentificador); // Altera a imagem da pintura na tela
+                ImagemTela(numberTela); // Altera a imagem da pintura na tela
 
                 if (numberRedPress == 2)
                 {
