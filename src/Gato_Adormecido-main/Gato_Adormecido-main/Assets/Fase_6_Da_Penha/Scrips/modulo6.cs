@@ -15,16 +15,16 @@ public class modulo6 : MonoBehaviour
                                             "cabos", "caça", "calda", "ávido", "aviões", "pasto", "pedras", "pés",
                                             "petiz", "planta", "praia", "prado", "prazo", "preço", "pressa", "minar",
                                             "moela", "moita", "mofo", "molde", "montes", "morre", "jogo", "jorra", "juras", "lábia", "lacre", "lagar", "laico" };
-        List<string> anzol = new List<string> {"babás", "bagas", "balão", "balas", "baque", "barão", "barca", "barra",
+        List<string> babas = new List<string> {"babás", "bagas", "balão", "balas", "baque", "barão", "barca", "barra",
                                             "abalo", "aceno", "adubo", "aroma", "forte", "fóssil", "frete", "fubá", "futon", "gases", "gazua", "aster", "astra", "atrás", "atleta", "átrio", "beira", "bezer", "cação", "casco", "casca", "cinza", "copos", "coroa", "cotas", 
                                             "dama", "dardo"};
-        List<string> babas = new List<string> {"débil", "dedal", "densa", "deixa", "almas", "altar", "amora", "anéis", "anjos", "anula", "anzol", "dentro", "dente", "desce", "dínamo", "doces", "dorso", "ecoa", "éguas", "elos", "rolo",
+        List<string> anzol = new List<string> {"débil", "dedal", "densa", "deixa", "almas", "altar", "amora", "anéis", "anjos", "anula", "anzol", "dentro", "dente", "desce", "dínamo", "doces", "dorso", "ecoa", "éguas", "elos", "rolo",
                                             "saíra", "salto", "ínvia", "ioga", "íris", "jarro", "jeito", "selva", "serra", "socos", "talha", "tempo", "terra", "tetos",
                                             "tiras", "tordo", "torta", "treta"};
         List<string> faixas = new List<string> {"gruta", "gueto", "ervas", "falha", "faixas", "febre", "feira", "festa", "filme", "folhas", "forno", "gesso", "presa",
                                             "prumo", "pontos", "quinje", "rato", "rosa", "rocha", "haste", "hoje", "afeto", "águia", "álbum", "alces", "aldeã", "algoz", "apelo", "areal", "areia", "jóias", "lâmina", "lapso", "lasso", "latas", "leite", "lenço",
                                             "lenda", "linha", "liras", "lista", "lobas", "trevo"};
-        List<string> pedras = new List<string> {"local", "ida", "idosa", "inato", "longe", "lotes", "louca", "luto",
+        List<string> local = new List<string> {"local", "ida", "idosa", "inato", "longe", "lotes", "louca", "luto",
                                             "mágoa", "meias", "medo", "metal", "milho", "motel", "moto", "nadar", "nadia", "necas", "névoa", "ninfa", "nívea", "ovos", "panda", "papai", "partes", "passe",
                                             "truta", "valsa", "vasos", "vedar", "vinda", "vírus", "vital", "vocal", "vozes", "zebras"};
         if (abade.Contains(opcao))
@@ -32,11 +32,11 @@ public class modulo6 : MonoBehaviour
             return 1;
 
         }
-        if (anzol.Contains(opcao))
+        if (babas.Contains(opcao))
         {
             return 2;
         }
-        if (babas.Contains(opcao))
+        if (anzol.Contains(opcao))
         {
             return 3;
         }
@@ -44,7 +44,7 @@ public class modulo6 : MonoBehaviour
         {
             return 4;
         }
-        if (pedras.Contains(opcao))
+        if (local.Contains(opcao))
         {
             return 5;
         }
@@ -53,39 +53,39 @@ public class modulo6 : MonoBehaviour
     static int manual2(string opcao)
     {
         //lista de palavras codificadas
-        List<string> aux1 = new List<string> { "abade", "bicos", "bisco", "bosta", "botos", "brejo", "burla", "cabra",
+        List<string> gruta = new List<string> { "abade", "bicos", "bisco", "bosta", "botos", "brejo", "burla", "cabra",
                                             "cabos", "caça", "calda", "ávido", "aviões", "pasto", "pedras", "pés",
                                             "petiz", "planta", "gruta", "gueto", "ervas", "falha", "faixas", "febre", "feira", "festa", "filme", "folhas", "forno", "gesso", "presa",
                                             "prumo", "pontos", "quinje", "rato", "rosa", "rocha"};
-        List<string> aux2 = new List<string> {"fóssil", "frete", "fubá", "futon", "gases", "gazua", "aster", "astra", "atrás", "atleta", "átrio", "beira", "bezer", "cação", "casco", "casca", "cinza", "copos", "coroa", "cotas", 
+        List<string> fossil = new List<string> {"fóssil", "frete", "fubá", "futon", "gases", "gazua", "aster", "astra", "atrás", "atleta", "átrio", "beira", "bezer", "cação", "casco", "casca", "cinza", "copos", "coroa", "cotas", 
                                             "dama", "dardo", "débil", "dedal", "densa", "deixa", "almas", "altar", "amora", "anéis", "anjos", "anula", "anzol", "dentro", "dente", "desce", "dínamo", "doces", "dorso", "ecoa", "éguas", "elos"};
-        List<string> aux3 = new List<string> {"saíra", "salto", "ínvia", "ioga", "íris", "jarro", "jeito", "selva", "serra", "socos", "talha", "tempo", "terra", "tetos",
+        List<string> saira = new List<string> {"saíra", "salto", "ínvia", "ioga", "íris", "jarro", "jeito", "selva", "serra", "socos", "talha", "tempo", "terra", "tetos",
                                             "tiras", "tordo", "torta", "treta","babás", "bagas", "balão", "balas", "baque", "barão", "barca", "barra",
                                             "abalo", "aceno", "adubo", "aroma", "forte", "elos", "rolo", "haste", "hoje", "afeto", "águia"};
-        List<string> aux4 = new List<string> {"álbum", "alces", "aldeã", "algoz", "apelo", "areal", "areia", "jóias", "lâmina", "lapso", "lasso", "latas", "leite", "lenço",
+        List<string> album = new List<string> {"álbum", "alces", "aldeã", "algoz", "apelo", "areal", "areia", "jóias", "lâmina", "lapso", "lasso", "latas", "leite", "lenço",
                                             "lenda", "linha", "liras", "lista", "lobas", "trevo" ,"local", "ida", "idosa", "inato", "longe", "lotes", "louca", "luto",
                                             "mágoa", "meias", "medo", "metal", "milho", "motel", "moto", "nadar", "nadia", "necas", "névoa", "ninfa"};
-        List<string> aux5 = new List<string> {"nívea", "ovos", "panda", "papai", "partes", "passe",
+        List<string> nivea = new List<string> {"nívea", "ovos", "panda", "papai", "partes", "passe",
                                             "truta", "valsa", "vasos", "vedar", "vinda", "vírus", "vital", "vocal", "vozes", "zebras","praia", "prado", "prazo", "preço", "pressa", "minar",
                                             "moela", "moita", "mofo", "molde", "montes", "morre", "jogo", "jorra", "juras", "lábia", "lacre", "lagar", "laico"};
-        if (aux1.Contains(opcao))
+        if (gruta.Contains(opcao))
         {
             return 1;
 
         }
-        if (aux2.Contains(opcao))
+        if (fossil.Contains(opcao))
         {
             return 2;
         }
-        if (aux3.Contains(opcao))
+        if (saira.Contains(opcao))
         {
             return 3;
         }
-        if (aux4.Contains(opcao))
+        if (album.Contains(opcao))
         {
             return 4;
         }
-        if (aux5.Contains(opcao))
+        if (nivea.Contains(opcao))
         {
             return 5;
         }
@@ -185,7 +185,7 @@ public class modulo6 : MonoBehaviour
         List<string> nivea = new List<string> {"nívea", "ovos", "panda", "papai", "partes", "passe",
                                             "truta", "valsa", "vasos", "vedar", "vinda", "vírus", "vital", "vocal", "vozes", "zebras","praia", "prado", "prazo", "preço", "pressa", "minar",
                                             "moela", "moita", "mofo", "molde", "montes", "morre", "jogo", "jorra", "juras", "lábia", "lacre", "lagar", "laico"};
-        List<string> faixas = new List<string> {"abade", "bicos", "bisco", "bosta", "botos", "brejo", "burla", "cabra",
+        List<string> gruta = new List<string> {"abade", "bicos", "bisco", "bosta", "botos", "brejo", "burla", "cabra",
                                             "cabos", "caça", "calda", "ávido", "aviões", "pasto", "pedras", "pés",
                                             "petiz", "planta", "gruta", "gueto", "ervas", "falha", "faixas", "febre", "feira", "festa", "filme", "folhas", "forno", "gesso", "presa",
                                             "prumo", "pontos", "quinje", "rato", "rosa", "rocha"};
@@ -204,7 +204,7 @@ public class modulo6 : MonoBehaviour
         {
             return 3;
         }
-        if (faixas.Contains(opcao))
+        if (gruta.Contains(opcao))
         {
             return 4;
         }
