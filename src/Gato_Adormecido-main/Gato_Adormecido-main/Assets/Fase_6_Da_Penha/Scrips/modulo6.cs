@@ -525,7 +525,7 @@ public class modulo6 : MonoBehaviour
 
         // Escolher uma palavra aleatória e convertê-la em uma sequência de coordenadas
         string palavraAleatoria = "inicial";
-        int modf = UnityEngine.Random.Range(1, 11);
+        int manual = UnityEngine.Random.Range(1, 11);
 
         bool validacao = false;
         while (!validacao)
@@ -591,7 +591,7 @@ public class modulo6 : MonoBehaviour
             }
         }
         sequencia = sequenciaCoordenadas;
-        switch (modf)
+        switch (manual)
         {
             case 1:
                 resposta = manual1(palavraAleatoria);
