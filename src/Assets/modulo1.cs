@@ -245,7 +245,7 @@ public class modulo1 : MonoBehaviour
             "chuva","montanha","mar","areia","música","violão","piano","balão","coração","amizade","sorriso",
             "lágrima","sonho","realidade","caminho","estrada","ponte","nuvem","céu","montanha"
         };
-        List<string> cores = new List<string> {
+        List<string> espaco = new List<string> {
             "avião","trem","ônibus","barco","navio","motocicleta","foguete","satélite","planeta","galáxia",
             "universo","astronauta","cometa","meteoro","asteroide","gravidade","órbita","espaço","constelação","eclipse"
         };
@@ -281,7 +281,7 @@ public class modulo1 : MonoBehaviour
 
         all_words.AddRange(animais);
         all_words.AddRange(naturezas);
-        all_words.AddRange(cores);
+        all_words.AddRange(espaco);
         all_words.AddRange(alimentos);
         all_words.AddRange(escola);
         all_words.AddRange(saude);
@@ -299,7 +299,7 @@ public class modulo1 : MonoBehaviour
             random_index = 1;
         else if (naturezas.Contains(random_word))
             random_index = 2;
-        else if (cores.Contains(random_word))
+        else if (espaco.Contains(random_word))
             random_index = 3;
         else if (alimentos.Contains(random_word))
             random_index = 4;
